@@ -8,7 +8,7 @@ check() { # name, expected output
 }
 store='C:\Windows\winsxs\'
 cd "$(mktemp -d)" && sh "$root/stubs/windows.sh" && mkdir "$store/amd64_microsoft-windows-osk_0"
-check "job 1" "On-screen keyboard shown: $PWD/$store/amd64_microsoft-windows-osk_1/osk.exe"
+check "64-bit start" "On-screen keyboard shown: $PWD/$store/amd64_microsoft-windows-osk_1/osk.exe"
 cd "$(mktemp -d)" && sh "$root/stubs/windows.sh" && mv "$store/amd64_microsoft-windows-osk_1" "$store/x86_microsoft-windows-osk_1"
 mkdir "$store/amd64_microsoft-windows-osk_0"
 check "not found" "OSK.exe not found."
